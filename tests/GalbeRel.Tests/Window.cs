@@ -1,0 +1,83 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SocketClient;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GalbeRel.Tests
+{
+    /// <summary>
+    /// The real FormMain, shown, with its controls reached by name and their events raised as a
+    /// click, press or wheel turn would raise them.
+    /// </summary>
+    sealed class Window : IDisposable
+    {
+        public readonly FormMain Form = new FormMain();
+
+        public Window()
+        {
+            Form.Show();
+            Pump();
+        }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true).Single();
+        }
+
+        public string Text(string name)
+        {
+            return Get<Control>(name).Text;
+        }
+
+        public T Field<T>(string name)
+        {
+            return (T)typeof(FormMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        public void Raise(string name, string onEvent, EventArgs e)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Get<Control>(name), new object[] { e });
+            Pump();
+        }
+
+        public void Click(string name)
+        {
+            Raise(name, "OnClick", EventArgs.Empty);
+        }
+
+        public void Check(string name, bool isChecked)
+        {
+            Get<CheckBox>(name).Checked = isChecked;
+            Pump();
+        }
+
+        /// <summary>Pumps the window's messages until the condition holds or the time is up.</summary>
+        public static bool Until(Func<bool> condition, int ms = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > ms) return false;
+                Pump();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static void Pump()
+        {
+            for (int i = 0; i < 3; i++) Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}
