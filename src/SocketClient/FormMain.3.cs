@@ -72,204 +72,208 @@ namespace SocketClient
                     // read. The rest of the 1024-byte buffer still holds bytes from earlier reads
                     // and is cut off.
                     sTextStr = Encoding.ASCII.GetString(recvData).Substring(0,recvLen);
-
-                    // Hide link string display
-                    if (!cbxStopLinkDetect.Checked)
+                    // The window's controls are driven from its own thread: Mono's text engine
+                    // is not safe to update from this one while the window paints.
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        sLinkDetect = sTextStr.Replace(CONST_STR_LINK_DETECT_LOST, "");
-                        // Counts occurrences by length difference. Each removed
-                        // CONST_STR_LINK_DETECT_LOST shortens the text by its own length, so a
-                        // token of length L appearing twice gives 2L / L = 2. Any result above
-                        // zero means at least one was present.
-                        if (((sTextStr.Length - sLinkDetect.Length)/CONST_STR_LINK_DETECT_LOST.Length) > 0)
+                        // Hide link string display
+                        if (!cbxStopLinkDetect.Checked)
                         {
-                            uiCurFsmLinkDetect = 4u;
-                            vsetLinkState(uiCurFsmLinkDetect);
-                            iReceiveLinkStrMs = Environment.TickCount;
-                        }
-                        // The lost token is removed before '#' is looked for, so a '#' inside it
-                        // never counts as a heartbeat.
-                        sReceiveAll = sLinkDetect.Replace("#", "");
-                        if (((sLinkDetect.Length - sReceiveAll.Length) / "#".Length) > 0)
-                        {
-                            // vsetLinkState is called only on entering state 3, but the receive
-                            // time is refreshed on every heartbeat.
-                            if (uiCurFsmLinkDetect != 3u)
+                            sLinkDetect = sTextStr.Replace(CONST_STR_LINK_DETECT_LOST, "");
+                            // Counts occurrences by length difference. Each removed
+                            // CONST_STR_LINK_DETECT_LOST shortens the text by its own length, so a
+                            // token of length L appearing twice gives 2L / L = 2. Any result above
+                            // zero means at least one was present.
+                            if (((sTextStr.Length - sLinkDetect.Length)/CONST_STR_LINK_DETECT_LOST.Length) > 0)
                             {
-                                uiCurFsmLinkDetect = 3u;
+                                uiCurFsmLinkDetect = 4u;
                                 vsetLinkState(uiCurFsmLinkDetect);
+                                iReceiveLinkStrMs = Environment.TickCount;
                             }
-                            iReceiveLinkStrMs = Environment.TickCount;  
+                            // The lost token is removed before '#' is looked for, so a '#' inside it
+                            // never counts as a heartbeat.
+                            sReceiveAll = sLinkDetect.Replace("#", "");
+                            if (((sLinkDetect.Length - sReceiveAll.Length) / "#".Length) > 0)
+                            {
+                                // vsetLinkState is called only on entering state 3, but the receive
+                                // time is refreshed on every heartbeat.
+                                if (uiCurFsmLinkDetect != 3u)
+                                {
+                                    uiCurFsmLinkDetect = 3u;
+                                    vsetLinkState(uiCurFsmLinkDetect);
+                                }
+                                iReceiveLinkStrMs = Environment.TickCount;  
+                            }
                         }
-                    }
-                    else
-                    {
-                        // With link detection stopped nothing is filtered, so '#' and link tokens
-                        // pass into the frame parser below.
-                        sReceiveAll = sTextStr;
-                    }                                        
+                        else
+                        {
+                            // With link detection stopped nothing is filtered, so '#' and link tokens
+                            // pass into the frame parser below.
+                            sReceiveAll = sTextStr;
+                        }                                        
 
-                    // With this box off, the text shown has link tokens and '#' removed; with it
-                    // on, the raw read is shown.
-                    if (!chbRxShowLinkStr.Checked)
-                    {
-                        // A read holding only link strings shows nothing.
-                        if (sReceiveAll != "")
+                        // With this box off, the text shown has link tokens and '#' removed; with it
+                        // on, the raw read is shown.
+                        if (!chbRxShowLinkStr.Checked)
                         {
-                            // Appending through Text replaces the whole content. Focusing and
-                            // moving the caret to the end keeps the newest data in view.
-                            rtbRx.Text += sReceiveAll;
-                            rtbRx.Focus();
-                            rtbRx.SelectionStart = rtbRx.Text.Length;
-                            rtbRx.ScrollToCaret();
+                            // A read holding only link strings shows nothing.
+                            if (sReceiveAll != "")
+                            {
+                                // Appending through Text replaces the whole content. Focusing and
+                                // moving the caret to the end keeps the newest data in view.
+                                rtbRx.Text += sReceiveAll;
+                                rtbRx.Focus();
+                                rtbRx.SelectionStart = rtbRx.Text.Length;
+                                rtbRx.ScrollToCaret();
+                            }
                         }
-                    }
-                    else
-                    {
-                        if (sTextStr != "")
+                        else
                         {
-                            rtbRx.Text += sTextStr;
-                            rtbRx.Focus();
-                            rtbRx.SelectionStart = rtbRx.Text.Length;
-                            rtbRx.ScrollToCaret();
-                        }                       
-                    }
+                            if (sTextStr != "")
+                            {
+                                rtbRx.Text += sTextStr;
+                                rtbRx.Focus();
+                                rtbRx.SelectionStart = rtbRx.Text.Length;
+                                rtbRx.ScrollToCaret();
+                            }                       
+                        }
                     
-                    // Remove unrecognized characters
-                    sReceiveAll = Regex.Replace(sReceiveAll, @"[^\x21-\x7E]", "");
-                    // Split data from a;a;b;c;d
-                    sRxBuffer += sReceiveAll;
-                    // sRxBuffer keeps any text past the last tail between reads, so a frame split
-                    // across two reads is joined before parsing. The filter above has already
-                    // removed spaces, CR, LF and all control bytes, so only the tail separates
-                    // frames. The loop repeats until no complete frame is left.
-                    for (int iTemp = 0; ; iTemp++)
-                    {
-                        int iGetIndexStart = sRxBuffer.IndexOf(RO_STR_CT_COMP_TAIL);
-                        if (iGetIndexStart < 0) break;
-                        sGetDataStr = sRxBuffer.Substring(0, iGetIndexStart);
-                        // Drops the frame and exactly one more character, so this relies on
-                        // RO_STR_CT_COMP_TAIL being a single character. A longer tail would leave
-                        // its remaining characters at the front of the next frame.
-                        sRxBuffer = sRxBuffer.Remove(0, iGetIndexStart + 1);
-                        int iTempTemp;
-                        for (iTempTemp = 0; iTempTemp < CONST_INT_RETURN_INFO_NUM_TOTAL; iTempTemp++)
+                        // Remove unrecognized characters
+                        sReceiveAll = Regex.Replace(sReceiveAll, @"[^\x21-\x7E]", "");
+                        // Split data from a;a;b;c;d
+                        sRxBuffer += sReceiveAll;
+                        // sRxBuffer keeps any text past the last tail between reads, so a frame split
+                        // across two reads is joined before parsing. The filter above has already
+                        // removed spaces, CR, LF and all control bytes, so only the tail separates
+                        // frames. The loop repeats until no complete frame is left.
+                        for (int iTemp = 0; ; iTemp++)
                         {
-                            // Case-sensitive prefix match against each table name in order. The
-                            // first match wins, so a name that is the start of a later name hides
-                            // it.
-                            if (0 == String.Compare(sGetDataStr, 0, saReturnInfo[iTempTemp].sName, 0, 
-                                saReturnInfo[iTempTemp].iNameLength, false))
+                            int iGetIndexStart = sRxBuffer.IndexOf(RO_STR_CT_COMP_TAIL);
+                            if (iGetIndexStart < 0) break;
+                            sGetDataStr = sRxBuffer.Substring(0, iGetIndexStart);
+                            // Drops the frame and exactly one more character, so this relies on
+                            // RO_STR_CT_COMP_TAIL being a single character. A longer tail would leave
+                            // its remaining characters at the front of the next frame.
+                            sRxBuffer = sRxBuffer.Remove(0, iGetIndexStart + 1);
+                            int iTempTemp;
+                            for (iTempTemp = 0; iTempTemp < CONST_INT_RETURN_INFO_NUM_TOTAL; iTempTemp++)
                             {
-                                sGetDataStr = sGetDataStr.Remove(0, saReturnInfo[iTempTemp].iNameLength);
-                                break;
+                                // Case-sensitive prefix match against each table name in order. The
+                                // first match wins, so a name that is the start of a later name hides
+                                // it.
+                                if (0 == String.Compare(sGetDataStr, 0, saReturnInfo[iTempTemp].sName, 0, 
+                                    saReturnInfo[iTempTemp].iNameLength, false))
+                                {
+                                    sGetDataStr = sGetDataStr.Remove(0, saReturnInfo[iTempTemp].iNameLength);
+                                    break;
+                                }
                             }
-                        }
 
-                        // A frame whose start matches no name is discarded without notice.
-                        if (iTempTemp < CONST_INT_RETURN_INFO_NUM_TOTAL)
-                        {
-                            string[] powerString = sGetDataStr.Split(',');
-                            sGetDataStr = "";
-                            // An iReturnParaLength of 0 accepts any field count. Otherwise a frame
-                            // with a different count is skipped and parsing moves on to the next
-                            // frame.
-                            if (0 !=saReturnInfo[iTempTemp].iReturnParaLength)
+                            // A frame whose start matches no name is discarded without notice.
+                            if (iTempTemp < CONST_INT_RETURN_INFO_NUM_TOTAL)
                             {
-                                if (powerString.Length != saReturnInfo[iTempTemp].iReturnParaLength)
-                                    continue;
-                            }
-                            // Case numbers are indexes into saReturnInfo and match the numbers the
-                            // request handlers pass to vReturnInfoInit: 4 name, 5 ID, 6 firmware,
-                            // 7 speed, 8 config, 9 load.
-                            switch (iTempTemp)
-                            {
-                                case 0:
-                                    vCntAccumulation(tbxCmdOkCnt);
-                                    break;
-                                case 1:
-                                    vCntAccumulation(tbxCmdErrCnt);
-                                    // Split always returns at least one element, so index 0 exists
-                                    // even for an empty parameter string.
-                                    tbxCurErr.Text = powerString[0];
-                                    break;
-                                case 2:
-                                    vCntAccumulation(tbxEventPauseCnt);
-                                    break;
-                                case 3:
-                                    vCntAccumulation(tbxEventEndCnt);
-                                    // An end event feeds the script wait only while a script is
-                                    // sending in auto mode with the event-end relation on;
-                                    // otherwise it is just counted.
-                                    if (cbxTxSend.Checked)
-                                    {
-                                        if (cbxAuto.Checked)
+                                string[] powerString = sGetDataStr.Split(',');
+                                sGetDataStr = "";
+                                // An iReturnParaLength of 0 accepts any field count. Otherwise a frame
+                                // with a different count is skipped and parsing moves on to the next
+                                // frame.
+                                if (0 !=saReturnInfo[iTempTemp].iReturnParaLength)
+                                {
+                                    if (powerString.Length != saReturnInfo[iTempTemp].iReturnParaLength)
+                                        continue;
+                                }
+                                // Case numbers are indexes into saReturnInfo and match the numbers the
+                                // request handlers pass to vReturnInfoInit: 4 name, 5 ID, 6 firmware,
+                                // 7 speed, 8 config, 9 load.
+                                switch (iTempTemp)
+                                {
+                                    case 0:
+                                        vCntAccumulation(tbxCmdOkCnt);
+                                        break;
+                                    case 1:
+                                        vCntAccumulation(tbxCmdErrCnt);
+                                        // Split always returns at least one element, so index 0 exists
+                                        // even for an empty parameter string.
+                                        tbxCurErr.Text = powerString[0];
+                                        break;
+                                    case 2:
+                                        vCntAccumulation(tbxEventPauseCnt);
+                                        break;
+                                    case 3:
+                                        vCntAccumulation(tbxEventEndCnt);
+                                        // An end event feeds the script wait only while a script is
+                                        // sending in auto mode with the event-end relation on;
+                                        // otherwise it is just counted.
+                                        if (cbxTxSend.Checked)
                                         {
-                                            // "CT+TURN"
-                                            if (cbxRelationEventEnd.Checked)
+                                            if (cbxAuto.Checked)
                                             {
-                                                iReceivedEventEndMs = Environment.TickCount;
-                                                bFlagReceivedEventEnd = true;
+                                                // "CT+TURN"
+                                                if (cbxRelationEventEnd.Checked)
+                                                {
+                                                    iReceivedEventEndMs = Environment.TickCount;
+                                                    bFlagReceivedEventEnd = true;
+                                                }
                                             }
-                                        }
-                                    }                                    
-                                    break;
-                                case 4:
-                                    tbxDeviceName.Text = powerString[0];
-                                    break;
-                                case 5:
-                                    tbxDeviceID.Text = powerString[0];
-                                    break;
-                                case 6:
-                                    tbxFWVersion.Text = powerString[0];
-                                    break;
-                                case 7:
-                                    tbxSpeedTotal.Text = powerString[0];
-                                    // Index 1 needs at least two fields; the only check is the
-                                    // table's iReturnParaLength.
-                                    tbxSpeedCurrent.Text = powerString[1];
-                                    break;
-                                case 8:
-                                    #region show something
-                                    // Reads six fields, 0 to 5: direction, turn mode, shutter
-                                    // flag, degree, seconds and times. The same field-count rule
-                                    // as case 7 applies.
-                                    if (String.Equals(powerString[0], RO_STR_CT_PARA_DIR_LEFT))
-                                        tbxDirection.Text = powerString[0] + "(Left)";
-                                    else if(String.Equals(powerString[0], RO_STR_CT_PARA_DIR_RIGHT))
-                                        tbxDirection.Text = powerString[0] + "(Right)";
-                                    else
-                                        tbxDirection.Text = powerString[0] + "(?)";
+                                        }                                    
+                                        break;
+                                    case 4:
+                                        tbxDeviceName.Text = powerString[0];
+                                        break;
+                                    case 5:
+                                        tbxDeviceID.Text = powerString[0];
+                                        break;
+                                    case 6:
+                                        tbxFWVersion.Text = powerString[0];
+                                        break;
+                                    case 7:
+                                        tbxSpeedTotal.Text = powerString[0];
+                                        // Index 1 needs at least two fields; the only check is the
+                                        // table's iReturnParaLength.
+                                        tbxSpeedCurrent.Text = powerString[1];
+                                        break;
+                                    case 8:
+                                        #region show something
+                                        // Reads six fields, 0 to 5: direction, turn mode, shutter
+                                        // flag, degree, seconds and times. The same field-count rule
+                                        // as case 7 applies.
+                                        if (String.Equals(powerString[0], RO_STR_CT_PARA_DIR_LEFT))
+                                            tbxDirection.Text = powerString[0] + "(Left)";
+                                        else if(String.Equals(powerString[0], RO_STR_CT_PARA_DIR_RIGHT))
+                                            tbxDirection.Text = powerString[0] + "(Right)";
+                                        else
+                                            tbxDirection.Text = powerString[0] + "(?)";
 
-                                    if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_CONTINUE))
-                                        tbxModel.Text = powerString[1] + "(Con)";
-                                    else if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_INTERMITTENT))
-                                        tbxModel.Text = powerString[1] + "(UnCon)";
-                                    else if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_SWING))
-                                        tbxModel.Text = powerString[1] + "(Swing)";
-                                    else
-                                        tbxModel.Text = powerString[1] + "(?)";
+                                        if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_CONTINUE))
+                                            tbxModel.Text = powerString[1] + "(Con)";
+                                        else if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_INTERMITTENT))
+                                            tbxModel.Text = powerString[1] + "(UnCon)";
+                                        else if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_SWING))
+                                            tbxModel.Text = powerString[1] + "(Swing)";
+                                        else
+                                            tbxModel.Text = powerString[1] + "(?)";
 
-                                    if (String.Equals(powerString[2], RO_STR_CT_PARA_BOOL_FALSE))
-                                        tbxShutter.Text = powerString[2] + "(Disable)";
-                                    else if(String.Equals(powerString[2], RO_STR_CT_PARA_BOOL_TRUE))
-                                        tbxShutter.Text = powerString[2] + "(Enable)";
-                                    else
-                                        tbxShutter.Text = powerString[2] + "(?)";
+                                        if (String.Equals(powerString[2], RO_STR_CT_PARA_BOOL_FALSE))
+                                            tbxShutter.Text = powerString[2] + "(Disable)";
+                                        else if(String.Equals(powerString[2], RO_STR_CT_PARA_BOOL_TRUE))
+                                            tbxShutter.Text = powerString[2] + "(Enable)";
+                                        else
+                                            tbxShutter.Text = powerString[2] + "(?)";
 
-                                    tbDegree.Text = powerString[3];
-                                    tbSeconds.Text = powerString[4];
-                                    tbTimes.Text = powerString[5];
-                                    #endregion
-                                    break;
-                                case 9:
-                                    LoadTxBox.Text = powerString[0];
-                                    break;
-                                default:
-                                    break;
-                            }                            
-                        }                                            
-                    }
+                                        tbDegree.Text = powerString[3];
+                                        tbSeconds.Text = powerString[4];
+                                        tbTimes.Text = powerString[5];
+                                        #endregion
+                                        break;
+                                    case 9:
+                                        LoadTxBox.Text = powerString[0];
+                                        break;
+                                    default:
+                                        break;
+                                }                            
+                            }                                            
+                        }
+                    });
                 }
                 catch (SocketException ex)
                 {

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace GalbeRel.Tests
+{
+    public class SerialTests
+    {
+        [Fact]
+        public void ComPortFromTheRegistryOpensAndCarriesCommandsAndReplies()
+        {
+            using (Pty pty = new Pty())
+            using (Window w = new Window())
+            {
+                w.Get<RadioButton>("rdbCom").Checked = true;
+                Assert.Equal(pty.Path, w.Text("cbxCom"));
+                w.Get<ComboBox>("BaudRateCbx").Text = "9600";
+                w.Check("cbxConnect", true);
+                Assert.Equal(9600, w.Field<System.IO.Ports.SerialPort>("serialPort1").BaudRate);
+                w.Click("btnDeviceName");
+                Assert.True(Window.Until(() => pty.Received().Contains("CT+GETPN();")));
+                pty.Send("PN=ComTable;");
+                Assert.True(Window.Until(() => w.Text("tbxDeviceName") == "ComTable"));
+                w.Check("cbxConnect", false);
+                Assert.False(w.Field<System.IO.Ports.SerialPort>("serialPort1").IsOpen);
+            }
+        }
+    }
+}
