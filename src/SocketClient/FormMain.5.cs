@@ -979,5 +979,106 @@ namespace SocketClient
             GreenTextEdit.Text = "0";
             BlueTextEdit.Text = "255";
         }
+
+        /// <summary>
+        /// Sends one preset colour as buttonRed_Click does, then shows it in the three boxes. The
+        /// presets below send the colour they are named after, whatever shade their button shows.
+        /// </summary>
+        private void vSetPresetColor(string sRed, string sGreen, string sBlue)
+        {
+            if (sCommandTx != null) { sCommandTx = sCommandTx.Remove(0); }
+            sCommandTx += RO_STR_CT_NAME_SetRGB;
+            sCommandTx += "(" + sRed + "," + sGreen + "," + sBlue + ");";
+            vCommandSend(sCommandTx);
+            vRefreshDebugWindow(sCommandTx, true, true);
+
+            RedTextEdit.Text = sRed;
+            GreenTextEdit.Text = sGreen;
+            BlueTextEdit.Text = sBlue;
+        }
+
+        private void buttonGOLD_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("255", "215", "0");
+        }
+
+        private void buttonMediumSpringGreen_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("0", "250", "154");
+        }
+
+        private void buttonOlive_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("128", "128", "0");
+        }
+
+        private void buttonLIGHTPINK_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("255", "182", "193");
+        }
+
+        private void buttonCRIMSON_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("220", "20", "60");
+        }
+
+        private void buttonINDIGO_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("75", "0", "130");
+        }
+
+        private void buttonGREENYELLOW_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("173", "255", "47");
+        }
+
+        private void buttonDARKVIOLET_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("148", "0", "211");
+        }
+
+        private void buttonDODGERBLUE_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("30", "144", "255");
+        }
+
+        private void buttonPURPLE_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("128", "0", "128");
+        }
+
+        private void buttonLAWNGREEN_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("124", "252", "0");
+        }
+
+        private void buttonTOMATO_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("255", "99", "71");
+        }
+
+        private void buttonORANGE_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("255", "165", "0");
+        }
+
+        private void buttonDEEPSKYBLUE_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("0", "191", "255");
+        }
+
+        /// <summary>
+        /// Warm white and peach have no colour of that name; they send their buttons' own shades
+        /// (OldLace and 255,180,180).
+        /// </summary>
+        private void buttonWARMWHITE_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("253", "245", "230");
+        }
+
+        private void buttonPEACH_Click(object sender, EventArgs e)
+        {
+            vSetPresetColor("255", "180", "180");
+        }
     }
 }

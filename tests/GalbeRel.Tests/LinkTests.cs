@@ -10,8 +10,8 @@ namespace GalbeRel.Tests
         [Fact]
         public void ConnectLocksTheAddressAndDisconnectUndoesItAndReconnects()
         {
-            using (Window w = new Window())
             using (Device d = new Device())
+            using (Window w = new Window())
             {
                 d.Connect(w);
                 Assert.True(w.Get<TextBox>("tbxIp").ReadOnly);
@@ -34,10 +34,30 @@ namespace GalbeRel.Tests
         }
 
         [Fact]
-        public void DeviceNameRequestFillsTheBoxFromTheReply()
+        public void RefusedConnectionSaysSoAndStaysDisconnected()
         {
             using (Window w = new Window())
+            {
+                System.Net.Sockets.TcpListener closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                closed.Start();
+                w.Get<TextBox>("tbxPort").Text = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port.ToString();
+                closed.Stop();
+                w.Get<TextBox>("tbxIp").Text = "127.0.0.1";
+                var captions = w.Answer(dialog => dialog.Close());
+                w.Check("cbxConnect", true);
+                Assert.Single(captions);
+                Assert.False(w.Get<CheckBox>("cbxConnect").Checked);
+                Assert.False(w.Field<bool>("bIsConnected"));
+                Assert.False(w.Get<TextBox>("tbxIp").ReadOnly);
+                Assert.False(w.Get<GroupBox>("grbDeviceCtrl").Enabled);
+            }
+        }
+
+        [Fact]
+        public void DeviceNameRequestFillsTheBoxFromTheReply()
+        {
             using (Device d = new Device())
+            using (Window w = new Window())
             {
                 d.Connect(w);
                 w.Click("btnDeviceName");
@@ -52,8 +72,8 @@ namespace GalbeRel.Tests
         [Fact]
         public void HeartbeatsSetTheArrowsAndSilenceMarksTheLinkLost()
         {
-            using (Window w = new Window())
             using (Device d = new Device())
+            using (Window w = new Window())
             {
                 d.Connect(w);
                 // no "#" yet: the window sends the lost marker
@@ -74,8 +94,8 @@ namespace GalbeRel.Tests
         [Fact]
         public void StopLinkDetectTurnsTheHeartbeatOffAndBackOn()
         {
-            using (Window w = new Window())
             using (Device d = new Device())
+            using (Window w = new Window())
             {
                 d.Connect(w);
                 w.Check("cbxStopLinkDetect", true);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -54,6 +55,30 @@ namespace GalbeRel.Tests
         {
             Get<CheckBox>(name).Checked = isChecked;
             Pump();
+        }
+
+        /// <summary>
+        /// Answers the next modal dialogs in turn while the window waits in them, and returns
+        /// their captions as they are answered.
+        /// </summary>
+        public List<string> Answer(params Action<Form>[] answers)
+        {
+            List<string> captions = new List<string>();
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
+                if (dialog == null) return;
+                answered.Add(dialog);
+                captions.Add(dialog.Text);
+                queue.Dequeue()(dialog);
+                if (queue.Count == 0) timer.Stop();
+            };
+            timer.Start();
+            return captions;
         }
 
         /// <summary>Pumps the window's messages until the condition holds or the time is up.</summary>
