@@ -27,6 +27,7 @@ namespace GalbeRel.Tests
             w.Get<TextBox>("tbxIp").Text = "127.0.0.1";
             w.Get<TextBox>("tbxPort").Text = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
             w.Check("cbxConnect", true);
+            Assert.True(Window.Until(listener.Pending), "the window did not connect");
             Peer = listener.AcceptSocket();
         }
 

@@ -111,13 +111,13 @@ namespace GalbeRel.Tests
             {
                 TabControl tabs = w.Get<TabControl>("tabCtlFactory");
                 tabs.SelectedIndex = 1;
-                var captions = w.Answer(dialog =>
+                w.Answer(dialog =>
                 {
                     dialog.Controls.OfType<TextBox>().Single().Text = "guess";
                     ((Button)dialog.AcceptButton).PerformClick();
-                }, dialog => dialog.Close());
+                });
                 w.Raise("tabPage3", "OnEnter", System.EventArgs.Empty);
-                Assert.Equal(new[] { "Factory Mode", "Verification failed" }, captions);
+                Assert.Equal(new[] { "Factory Mode", "Verification failed" }, w.Dialogs);
                 Assert.Equal(0, tabs.SelectedIndex);
                 Assert.False(w.Field<bool>("isFactoryModeUnlocked"));
             }

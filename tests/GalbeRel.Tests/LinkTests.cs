@@ -43,9 +43,8 @@ namespace GalbeRel.Tests
                 w.Get<TextBox>("tbxPort").Text = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port.ToString();
                 closed.Stop();
                 w.Get<TextBox>("tbxIp").Text = "127.0.0.1";
-                var captions = w.Answer(dialog => dialog.Close());
                 w.Check("cbxConnect", true);
-                Assert.Single(captions);
+                Assert.Single(w.Dialogs);
                 Assert.False(w.Get<CheckBox>("cbxConnect").Checked);
                 Assert.False(w.Field<bool>("bIsConnected"));
                 Assert.False(w.Get<TextBox>("tbxIp").ReadOnly);

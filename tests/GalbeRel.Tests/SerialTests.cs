@@ -13,9 +13,9 @@ namespace GalbeRel.Tests
             {
                 w.Get<RadioButton>("rdbCom").Checked = true;
                 Assert.Equal(pty.Path, w.Text("cbxCom"));
-                w.Get<ComboBox>("BaudRateCbx").Text = "9600";
+                w.Get<ComboBox>("BaudRateCbx").Text = "19200";
                 w.Check("cbxConnect", true);
-                Assert.Equal(9600, w.Field<System.IO.Ports.SerialPort>("serialPort1").BaudRate);
+                Assert.Equal(19200, w.Field<System.IO.Ports.SerialPort>("serialPort1").BaudRate);
                 w.Click("btnDeviceName");
                 Assert.True(Window.Until(() => pty.Received().Contains("CT+GETPN();")));
                 pty.Send("PN=ComTable;");

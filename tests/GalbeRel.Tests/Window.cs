@@ -17,9 +17,16 @@ namespace GalbeRel.Tests
     sealed class Window : IDisposable
     {
         public readonly FormMain Form = new FormMain();
+        public readonly List<string> Dialogs = new List<string>();
+        readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly Timer dialogTimer = new Timer();
 
         public Window()
         {
+            dialogTimer.Interval = 50;
+            dialogTimer.Tick += AnswerDialog;
+            dialogTimer.Start();
             Form.Show();
             Pump();
         }
@@ -58,27 +65,22 @@ namespace GalbeRel.Tests
         }
 
         /// <summary>
-        /// Answers the next modal dialogs in turn while the window waits in them, and returns
-        /// their captions as they are answered.
+        /// Answers the next modal dialogs in turn while the window waits in them. A dialog with no
+        /// answer left is closed, so a test never hangs on it; Dialogs holds every caption.
         /// </summary>
-        public List<string> Answer(params Action<Form>[] answers)
+        public void Answer(params Action<Form>[] replies)
         {
-            List<string> captions = new List<string>();
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            HashSet<Form> answered = new HashSet<Form>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
-                if (dialog == null) return;
-                answered.Add(dialog);
-                captions.Add(dialog.Text);
-                queue.Dequeue()(dialog);
-                if (queue.Count == 0) timer.Stop();
-            };
-            timer.Start();
-            return captions;
+            foreach (Action<Form> reply in replies) answers.Enqueue(reply);
+        }
+
+        void AnswerDialog(object sender, EventArgs e)
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !answered.Contains(f));
+            if (dialog == null) return;
+            answered.Add(dialog);
+            Dialogs.Add(dialog.Text);
+            if (answers.Count > 0) answers.Dequeue()(dialog);
+            else dialog.Close();
         }
 
         /// <summary>Pumps the window's messages until the condition holds or the time is up.</summary>
@@ -101,6 +103,7 @@ namespace GalbeRel.Tests
 
         public void Dispose()
         {
+            dialogTimer.Dispose();
             Form.Close();
             Form.Dispose();
         }
