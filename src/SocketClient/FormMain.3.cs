@@ -328,11 +328,14 @@ namespace SocketClient
                     // Wait for turn end                 
                     while (true != bFlagReceivedEventEnd)
                     {
-                        // There is no timeout. The only exit is bFlagReceivedEventEnd being set by
-                        // rtbRxReceiveData, and DoEvents keeps the form responsive while spinning.
+                        // There is no timeout. It ends when rtbRxReceiveData sets
+                        // bFlagReceivedEventEnd or Send is unchecked, and DoEvents keeps the form
+                        // responsive while spinning.
+                        if (!cbxTxSend.Checked) return;
                         Application.DoEvents();
                     }
                     fvDelayNms(iReceivedEventEndMs, nudTimeInterval.Value);
+                    if (!cbxTxSend.Checked) return;
                     vCommandSend(sCurrentLine);
                     bFlagReceivedEventEnd = false;
                 }
@@ -340,6 +343,7 @@ namespace SocketClient
                 {
                     // Send data
                     fvDelayNms(Environment.TickCount, nudTimeInterval.Value);
+                    if (!cbxTxSend.Checked) return;
                     vCommandSend(sCurrentLine);
                 }
                 // The line is already in rtbTx, so it is only counted here, not echoed again.

@@ -223,18 +223,18 @@ namespace SocketClient
             if (cbxTxSend.Checked)
             {
                 ctrlTxRelevantEnable(false);
-                // The flag is set before the thread starts, so the send thread sees it from its
-                // first pass.
+                // The flag is set before the script starts, so the script sees it from its first
+                // pass.
                 this.bFlagReceivedEventEnd  = true;
-                thdTx                       = new Thread(new ThreadStart(rtbTxSendData));
-                thdTx.Start();
+                // The script runs on the window's own thread once this handler returns: Mono's
+                // controls hang when another thread drives them. Its waits pump messages, so the
+                // window stays usable and Send can be unchecked.
+                this.BeginInvoke(new MethodInvoker(rtbTxSendData));
             }
             else
             {
                 ctrlTxRelevantEnable(true);
-                // Unchecking stops the send thread with Thread.Abort and re-enables the send
-                // controls.
-                thdTx.Abort();
+                // Unchecking stops the script at its next wait and re-enables the send controls.
             }
             rtbTx.Focus();
         }

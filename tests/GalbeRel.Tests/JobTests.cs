@@ -260,10 +260,15 @@ namespace GalbeRel.Tests
                 w.Get<NumericUpDown>("nudTimeInterval").Value = 50;
                 w.Check("cbxAuto", true);
                 w.Check("cbxLoop", true);
+                // the script runs on the window's thread until Send is unchecked
+                w.Every(() =>
+                {
+                    if (d.Received().Contains("CT();CT+SETZERO();CT();CT+SETZERO();"))
+                        w.Get<CheckBox>("cbxTxSend").Checked = false;
+                });
                 w.Check("cbxTxSend", true);
-                Assert.True(Window.Until(() => d.Received().Contains("CT();CT+SETZERO();CT();CT+SETZERO();")));
-                w.Check("cbxTxSend", false);
-                Assert.StartsWith("CT();CT+SETZERO();CT();CT+SETZERO();", d.Received());
+                Assert.True(Window.Until(() => !w.Get<CheckBox>("cbxTxSend").Checked));
+                Assert.Matches("^CT\\(\\);CT\\+SETZERO\\(\\);CT\\(\\);CT\\+SETZERO\\(\\);(CT\\(\\);)?$", d.Received());
             }
         }
 
@@ -278,13 +283,21 @@ namespace GalbeRel.Tests
                 w.Get<NumericUpDown>("nudTimeInterval").Value = 0;
                 w.Check("cbxAuto", true);
                 w.Check("cbxRelationEventEnd", true);
+                string heldFor500ms = null;
+                int first = 0;
+                w.Every(() =>
+                {
+                    if (first == 0 && d.Received() != "") first = Environment.TickCount;
+                    if (first != 0 && heldFor500ms == null && Environment.TickCount - first > 500)
+                    {
+                        heldFor500ms = d.Received();
+                        d.Send("CR+EVENT=TB_END;");
+                    }
+                });
                 w.Check("cbxTxSend", true);
-                d.Expect("CT+START(1,1,0,90,1,1);");
-                Window.Until(() => false, 500);
-                Assert.Equal("", d.Received());
-                d.Send("CR+EVENT=TB_END;");
-                d.Expect("CT+START(0,1,0,90,1,1);CT();");
                 Assert.True(Window.Until(() => !w.Get<CheckBox>("cbxTxSend").Checked));
+                Assert.Equal("CT+START(1,1,0,90,1,1);", heldFor500ms);
+                Assert.Equal("CT+START(1,1,0,90,1,1);CT+START(0,1,0,90,1,1);CT();", d.Received());
             }
         }
     }

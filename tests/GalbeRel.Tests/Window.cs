@@ -83,6 +83,19 @@ namespace GalbeRel.Tests
             else dialog.Close();
         }
 
+        /// <summary>
+        /// Runs the step every 20 ms while the window pumps messages, also inside loops that
+        /// pump, such as a running script.
+        /// </summary>
+        public void Every(Action step)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 20;
+            timer.Tick += delegate { step(); };
+            timer.Start();
+            Form.Disposed += delegate { timer.Dispose(); };
+        }
+
         /// <summary>Pumps the window's messages until the condition holds or the time is up.</summary>
         public static bool Until(Func<bool> condition, int ms = 5000)
         {
