@@ -32,9 +32,9 @@ namespace SocketClient
                 {
                     if (rdbIpV4.Checked)
                     {
-                        // A socket that has been closed or failed to connect cannot connect again
                         serIP = IPAddress.Parse(tbxIp.Text);
                         server = new IPEndPoint(serIP, int.Parse(tbxPort.Text));
+                        // A socket that has been closed or failed to connect cannot connect again
                         client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                         client.Connect(server);
                     }
