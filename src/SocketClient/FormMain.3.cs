@@ -38,7 +38,8 @@ namespace SocketClient
                     else
                     {
                         // Serial errors close the port while the loop keeps running; unlike socket
-                        // errors they do not end the thread.
+                        // errors they do not end the thread. A failed read leaves nothing to parse.
+                        recvLen = 0;
                         try
                         {
                             recvLen = Math.Min(serialPort1.BytesToRead, recvData.Length);

@@ -24,5 +24,25 @@ namespace GalbeRel.Tests
                 Assert.False(w.Field<System.IO.Ports.SerialPort>("serialPort1").IsOpen);
             }
         }
+
+        [Fact]
+        public void APortThatFailsAfterAReadDoesNotReplayIt()
+        {
+            using (Window w = new Window())
+            {
+                using (Pty pty = new Pty())
+                {
+                    w.Get<RadioButton>("rdbCom").Checked = true;
+                    w.Check("cbxConnect", true);
+                    pty.Send("CR+OK;");
+                    // the reply is read, and the port fails, before the window takes the reply
+                    System.Threading.Thread.Sleep(300);
+                }
+                Assert.True(Window.Until(() => w.Dialogs.Count > 0));
+                Window.Until(() => false, 1000);
+                Assert.Equal("1", w.Text("tbxCmdOkCnt"));
+                w.Check("cbxConnect", false);
+            }
+        }
     }
 }
