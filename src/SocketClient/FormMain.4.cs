@@ -435,6 +435,7 @@ namespace SocketClient
                     {
                         cbxCom.SelectedIndex = 0;
                     }
+                    keyCom.Close();
                 }
             }
         }

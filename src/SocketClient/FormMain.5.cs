@@ -652,11 +652,11 @@ namespace SocketClient
 
             if (RedColor >= 255)
             {
-                RedTextEdit.Text = "255";
+                RedColor = 255;
             }
             if (RedColor <= 0)
             {
-                RedTextEdit.Text = "0";
+                RedColor = 0;
             }
             RedTextEdit.Text = RedColor.ToString();
         }
@@ -690,11 +690,11 @@ namespace SocketClient
 
             if (GreenColor >= 255)
             {
-                GreenTextEdit.Text = "255";
+                GreenColor = 255;
             }
             if (GreenColor <= 0)
             {
-                GreenTextEdit.Text = "0";
+                GreenColor = 0;
             }
             GreenTextEdit.Text = GreenColor.ToString();
         }
@@ -728,11 +728,11 @@ namespace SocketClient
 
             if (BlueColor >= 255)
             {
-                BlueTextEdit.Text = "255";
+                BlueColor = 255;
             }
             if (BlueColor <= 0)
             {
-                BlueTextEdit.Text = "0";
+                BlueColor = 0;
             }
             BlueTextEdit.Text = BlueColor.ToString();
         }

@@ -90,7 +90,7 @@ namespace SocketClient
         /// </summary>
         private void timerHeartBeat_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // Elapsed runs on a pool thread; the link state and the echo belong to the window's
+            // Elapsed runs on a pool thread; the link state and the echo belong to the window's thread
             this.Invoke((MethodInvoker)delegate
             {
                 if (!bIsConnected || bIsStopLinkDetect) return;
