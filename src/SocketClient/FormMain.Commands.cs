@@ -87,7 +87,7 @@ namespace SocketClient
                             // zero means at least one was present.
                             if (((sTextStr.Length - sLinkDetect.Length)/CONST_STR_LINK_DETECT_LOST.Length) > 0)
                             {
-                                uiCurFsmLinkDetect = 4u;
+                                uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_REMOTE_FAIL;
                                 vsetLinkState(uiCurFsmLinkDetect);
                                 iReceiveLinkStrMs = Environment.TickCount;
                             }
@@ -96,11 +96,11 @@ namespace SocketClient
                             sReceiveAll = sLinkDetect.Replace("#", "");
                             if (((sLinkDetect.Length - sReceiveAll.Length) / "#".Length) > 0)
                             {
-                                // vsetLinkState is called only on entering state 3, but the receive
-                                // time is refreshed on every heartbeat.
-                                if (uiCurFsmLinkDetect != 3u)
+                                // vsetLinkState is called only on entering the normal state, but the
+                                // receive time is refreshed on every heartbeat.
+                                if (uiCurFsmLinkDetect != CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL)
                                 {
-                                    uiCurFsmLinkDetect = 3u;
+                                    uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL;
                                     vsetLinkState(uiCurFsmLinkDetect);
                                 }
                                 iReceiveLinkStrMs = Environment.TickCount;  
@@ -183,24 +183,23 @@ namespace SocketClient
                                     if (powerString.Length != saReturnInfo[iTempTemp].iReturnParaLength)
                                         continue;
                                 }
-                                // Case numbers are indexes into saReturnInfo and match the numbers the
-                                // request handlers pass to vReturnInfoInit: 4 name, 5 ID, 6 firmware,
-                                // 7 speed, 8 config, 9 load.
+                                // The cases are indexes into saReturnInfo, the same ones the request
+                                // handlers pass to vReturnInfoInit.
                                 switch (iTempTemp)
                                 {
-                                    case 0:
+                                    case CONST_INT_RETURN_INFO_NUM_OK:
                                         vCntAccumulation(tbxCmdOkCnt);
                                         break;
-                                    case 1:
+                                    case CONST_INT_RETURN_INFO_NUM_ERR:
                                         vCntAccumulation(tbxCmdErrCnt);
                                         // Split always returns at least one element, so index 0 exists
                                         // even for an empty parameter string.
                                         tbxCurErr.Text = powerString[0];
                                         break;
-                                    case 2:
+                                    case CONST_INT_RETURN_INFO_NUM_EVENT_PAUSE:
                                         vCntAccumulation(tbxEventPauseCnt);
                                         break;
-                                    case 3:
+                                    case CONST_INT_RETURN_INFO_NUM_EVENT_END:
                                         vCntAccumulation(tbxEventEndCnt);
                                         // An end event feeds the script wait only while a script is
                                         // sending in auto mode with the event-end relation on;
@@ -218,26 +217,26 @@ namespace SocketClient
                                             }
                                         }                                    
                                         break;
-                                    case 4:
+                                    case CONST_INT_RETURN_INFO_NUM_PN:
                                         tbxDeviceName.Text = powerString[0];
                                         break;
-                                    case 5:
+                                    case CONST_INT_RETURN_INFO_NUM_EBC:
                                         tbxDeviceID.Text = powerString[0];
                                         break;
-                                    case 6:
+                                    case CONST_INT_RETURN_INFO_NUM_FWV:
                                         tbxFWVersion.Text = powerString[0];
                                         break;
-                                    case 7:
+                                    case CONST_INT_RETURN_INFO_NUM_TBSPEED:
                                         tbxSpeedTotal.Text = powerString[0];
                                         // Index 1 needs at least two fields; the only check is the
                                         // table's iReturnParaLength.
                                         tbxSpeedCurrent.Text = powerString[1];
                                         break;
-                                    case 8:
+                                    case CONST_INT_RETURN_INFO_NUM_TBCONFIG:
                                         #region show something
                                         // Reads six fields, 0 to 5: direction, turn mode, shutter
                                         // flag, degree, seconds and times. The same field-count rule
-                                        // as case 7 applies.
+                                        // as the speed case applies.
                                         if (String.Equals(powerString[0], RO_STR_CT_PARA_DIR_LEFT))
                                             tbxDirection.Text = powerString[0] + "(Left)";
                                         else if(String.Equals(powerString[0], RO_STR_CT_PARA_DIR_RIGHT))
@@ -266,7 +265,7 @@ namespace SocketClient
                                         tbTimes.Text = powerString[5];
                                         #endregion
                                         break;
-                                    case 9:
+                                    case CONST_INT_RETURN_INFO_NUM_CUR_LOAD:
                                         LoadTxBox.Text = powerString[0];
                                         break;
                                     default:
@@ -321,7 +320,7 @@ namespace SocketClient
                 sCurrentLine = sCurrentLine.Replace(" ", "");
 
                 // In auto mode with the event-end relation on, a turn line is held until the
-                // receive thread reports the end event (case 3). The interval is then measured
+                // receive thread reports the end event (EVENT_END). The interval is then measured
                 // from when that event arrived, not from now. The flag is cleared after sending,
                 // so the next turn line waits for a fresh end event.
                 if (cbxAuto.Checked && cbxRelationEventEnd.Checked && sCurrentLine.StartsWith(RO_STR_CT_TURN, StringComparison.Ordinal))
@@ -477,21 +476,21 @@ namespace SocketClient
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0);}
             sCommandTx = sCommandTx + RO_STR_CT_NAME_HEARTBEAT;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
-            // Checked sends FALSE to turn the device heartbeat off and sets link state 1.
-            // Unchecked sends TRUE and sets state 2, which the receive loop moves to 3 on the next
-            // '#'.
+            // Checked sends FALSE to turn the device heartbeat off and sets the no-detect state.
+            // Unchecked sends TRUE and sets the local-fail state, which the receive loop makes
+            // normal on the next '#'.
             if (cbxStopLinkDetect.Checked)
             {
                 sCommandTx = sCommandTx + RO_STR_CT_PARA_BOOL_FALSE;
                 bIsStopLinkDetect = true;
-                uiCurFsmLinkDetect = 1u;
+                uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_NO_DETECT;
                 vsetLinkState(uiCurFsmLinkDetect);
             }
             else
             {
                 sCommandTx = sCommandTx + RO_STR_CT_PARA_BOOL_TRUE;
                 bIsStopLinkDetect = false;
-                uiCurFsmLinkDetect = 2u;
+                uiCurFsmLinkDetect = CONST_UINT_LINK_DETECT_CONNECT_DETECT_LOCAL_FAIL;
                 vsetLinkState(uiCurFsmLinkDetect);
             }
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_RIGHT;
@@ -505,8 +504,8 @@ namespace SocketClient
         {
             if (!bCheckConnect()) return;
             // The device-name box is cleared first, so a blank box means no reply has arrived yet;
-            // case 4 of the receive parser fills it.
-            vReturnInfoInit(4);
+            // the PN case of the receive parser fills it.
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_PN);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETPN;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -519,7 +518,7 @@ namespace SocketClient
         private void btnDeviceID_Click(object sender, EventArgs e)
         {
             if (!bCheckConnect()) return;
-            vReturnInfoInit(5);
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_EBC);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETEBC;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -532,7 +531,7 @@ namespace SocketClient
         private void tbnFirmwareVersion_Click(object sender, EventArgs e)
         {
             if (!bCheckConnect()) return;
-            vReturnInfoInit(6);
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_FWV);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETFWV;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -548,7 +547,7 @@ namespace SocketClient
             if (!bCheckConnect()) return;
             // Capture change stands in for a single click on the group box; the double-click
             // handler below sends the same request.
-            vReturnInfoInit(7);
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_TBSPEED);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETTBSPEED;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -562,7 +561,7 @@ namespace SocketClient
         {
             // 双击
             if (!bCheckConnect()) return;
-            vReturnInfoInit(7);
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_TBSPEED);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETTBSPEED;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -576,7 +575,7 @@ namespace SocketClient
         {
             // 单击
             if (!bCheckConnect()) return;
-            vReturnInfoInit(8);
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_TBCONFIG);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETTBCONFIG;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -590,7 +589,7 @@ namespace SocketClient
         {
             // 双击
             if (!bCheckConnect()) return;
-            vReturnInfoInit(8);
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_TBCONFIG);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GETTBCONFIG;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
@@ -748,24 +747,24 @@ namespace SocketClient
         /// <param name="iCmdNum"></param>
         private void vReturnInfoInit(int iCmdNum)
         {
-            // The case numbers match the receive parser's switch, so clearing and filling reach
-            // the same boxes.
+            // The cases match the receive parser's switch, so clearing and filling reach the same
+            // boxes.
             switch(iCmdNum)
             {
-                case 4:
+                case CONST_INT_RETURN_INFO_NUM_PN:
                     tbxDeviceName.Text = "";
                     break;
-                case 5:
+                case CONST_INT_RETURN_INFO_NUM_EBC:
                     tbxDeviceID.Text = "";
                     break;
-                case 6:
+                case CONST_INT_RETURN_INFO_NUM_FWV:
                     tbxFWVersion.Text = "";
                     break;
-                case 7:
+                case CONST_INT_RETURN_INFO_NUM_TBSPEED:
                     tbxSpeedCurrent.Text = "";
                     tbxSpeedTotal.Text = "";
                     break;
-                case 8:
+                case CONST_INT_RETURN_INFO_NUM_TBCONFIG:
                     tbxDirection.Text = "";
                     tbxModel.Text = "";
                     tbxShutter.Text = "";
@@ -773,7 +772,7 @@ namespace SocketClient
                     tbSeconds.Text = "";
                     tbTimes.Text = "";
                     break;
-                case 9:
+                case CONST_INT_RETURN_INFO_NUM_CUR_LOAD:
                     LoadTxBox.Text = "";
                     break;
                 default:

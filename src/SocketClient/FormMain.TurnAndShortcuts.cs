@@ -508,7 +508,7 @@ namespace SocketClient
             // degree from the circle count with float division.
             cbxDegree.Text          = ((float)(360 / uiVal)).ToString();
             cbxCircles.Text         = uiVal.ToString();
-            cbxSecond.Text          = 4.ToString();
+            cbxSecond.Text          = CONST_UINT_SHORTCUT_PAUSETIME_SEC.ToString();
             cbxTimes.Text           = uiVal.ToString();
             chbAutoShutter.Checked  = true;            
         }

@@ -36,8 +36,8 @@ namespace SocketClient
         private void btnGetWeightByKg_Click(object sender, EventArgs e)
         {
             if (!bCheckConnect()) return;
-            // case 9 of the receive parser fills the load box from CurLoad(kg)=
-            vReturnInfoInit(9);
+            // the CUR_LOAD case of the receive parser fills the load box from CurLoad(kg)=
+            vReturnInfoInit(CONST_INT_RETURN_INFO_NUM_CUR_LOAD);
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
             sCommandTx = sCommandTx + RO_STR_CT_NAME_GET_WEIGHT_BY_KG;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
