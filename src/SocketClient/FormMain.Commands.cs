@@ -147,7 +147,7 @@ namespace SocketClient
                         // across two reads is joined before parsing. The filter above has already
                         // removed spaces, CR, LF and all control bytes, so only the tail separates
                         // frames. The loop repeats until no complete frame is left.
-                        for (int iTemp = 0; ; iTemp++)
+                        while (true)
                         {
                             int iGetIndexStart = sRxBuffer.IndexOf(RO_STR_CT_COMP_TAIL);
                             if (iGetIndexStart < 0) break;
@@ -156,36 +156,36 @@ namespace SocketClient
                             // RO_STR_CT_COMP_TAIL being a single character. A longer tail would leave
                             // its remaining characters at the front of the next frame.
                             sRxBuffer = sRxBuffer.Remove(0, iGetIndexStart + 1);
-                            int iTempTemp;
-                            for (iTempTemp = 0; iTempTemp < CONST_INT_RETURN_INFO_NUM_TOTAL; iTempTemp++)
+                            int iReturnInfoNum;
+                            for (iReturnInfoNum = 0; iReturnInfoNum < CONST_INT_RETURN_INFO_NUM_TOTAL; iReturnInfoNum++)
                             {
                                 // Case-sensitive prefix match against each table name in order. The
                                 // first match wins, so a name that is the start of a later name hides
                                 // it.
-                                if (0 == String.Compare(sGetDataStr, 0, saReturnInfo[iTempTemp].sName, 0, 
-                                    saReturnInfo[iTempTemp].iNameLength, false))
+                                if (0 == String.Compare(sGetDataStr, 0, saReturnInfo[iReturnInfoNum].sName, 0, 
+                                    saReturnInfo[iReturnInfoNum].iNameLength, false))
                                 {
-                                    sGetDataStr = sGetDataStr.Remove(0, saReturnInfo[iTempTemp].iNameLength);
+                                    sGetDataStr = sGetDataStr.Remove(0, saReturnInfo[iReturnInfoNum].iNameLength);
                                     break;
                                 }
                             }
 
                             // A frame whose start matches no name is discarded without notice.
-                            if (iTempTemp < CONST_INT_RETURN_INFO_NUM_TOTAL)
+                            if (iReturnInfoNum < CONST_INT_RETURN_INFO_NUM_TOTAL)
                             {
-                                string[] powerString = sGetDataStr.Split(',');
+                                string[] sReturnParas = sGetDataStr.Split(',');
                                 sGetDataStr = "";
                                 // An iReturnParaLength of 0 accepts any field count. Otherwise a frame
                                 // with a different count is skipped and parsing moves on to the next
                                 // frame.
-                                if (0 !=saReturnInfo[iTempTemp].iReturnParaLength)
+                                if (0 !=saReturnInfo[iReturnInfoNum].iReturnParaLength)
                                 {
-                                    if (powerString.Length != saReturnInfo[iTempTemp].iReturnParaLength)
+                                    if (sReturnParas.Length != saReturnInfo[iReturnInfoNum].iReturnParaLength)
                                         continue;
                                 }
                                 // The cases are indexes into saReturnInfo, the same ones the request
                                 // handlers pass to vReturnInfoInit.
-                                switch (iTempTemp)
+                                switch (iReturnInfoNum)
                                 {
                                     case CONST_INT_RETURN_INFO_NUM_OK:
                                         vCntAccumulation(tbxCmdOkCnt);
@@ -194,7 +194,7 @@ namespace SocketClient
                                         vCntAccumulation(tbxCmdErrCnt);
                                         // Split always returns at least one element, so index 0 exists
                                         // even for an empty parameter string.
-                                        tbxCurErr.Text = powerString[0];
+                                        tbxCurErr.Text = sReturnParas[0];
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_EVENT_PAUSE:
                                         vCntAccumulation(tbxEventPauseCnt);
@@ -218,55 +218,55 @@ namespace SocketClient
                                         }                                    
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_PN:
-                                        tbxDeviceName.Text = powerString[0];
+                                        tbxDeviceName.Text = sReturnParas[0];
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_EBC:
-                                        tbxDeviceID.Text = powerString[0];
+                                        tbxDeviceID.Text = sReturnParas[0];
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_FWV:
-                                        tbxFWVersion.Text = powerString[0];
+                                        tbxFWVersion.Text = sReturnParas[0];
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_TBSPEED:
-                                        tbxSpeedTotal.Text = powerString[0];
+                                        tbxSpeedTotal.Text = sReturnParas[0];
                                         // Index 1 needs at least two fields; the only check is the
                                         // table's iReturnParaLength.
-                                        tbxSpeedCurrent.Text = powerString[1];
+                                        tbxSpeedCurrent.Text = sReturnParas[1];
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_TBCONFIG:
                                         #region show something
                                         // Reads six fields, 0 to 5: direction, turn mode, shutter
                                         // flag, degree, seconds and times. The same field-count rule
                                         // as the speed case applies.
-                                        if (String.Equals(powerString[0], RO_STR_CT_PARA_DIR_LEFT))
-                                            tbxDirection.Text = powerString[0] + "(Left)";
-                                        else if(String.Equals(powerString[0], RO_STR_CT_PARA_DIR_RIGHT))
-                                            tbxDirection.Text = powerString[0] + "(Right)";
+                                        if (String.Equals(sReturnParas[0], RO_STR_CT_PARA_DIR_LEFT))
+                                            tbxDirection.Text = sReturnParas[0] + "(Left)";
+                                        else if(String.Equals(sReturnParas[0], RO_STR_CT_PARA_DIR_RIGHT))
+                                            tbxDirection.Text = sReturnParas[0] + "(Right)";
                                         else
-                                            tbxDirection.Text = powerString[0] + "(?)";
+                                            tbxDirection.Text = sReturnParas[0] + "(?)";
 
-                                        if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_CONTINUE))
-                                            tbxModel.Text = powerString[1] + "(Con)";
-                                        else if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_INTERMITTENT))
-                                            tbxModel.Text = powerString[1] + "(UnCon)";
-                                        else if (String.Equals(powerString[1], RO_STR_CT_PARA_TURN_MODE_SWING))
-                                            tbxModel.Text = powerString[1] + "(Swing)";
+                                        if (String.Equals(sReturnParas[1], RO_STR_CT_PARA_TURN_MODE_CONTINUE))
+                                            tbxModel.Text = sReturnParas[1] + "(Con)";
+                                        else if (String.Equals(sReturnParas[1], RO_STR_CT_PARA_TURN_MODE_INTERMITTENT))
+                                            tbxModel.Text = sReturnParas[1] + "(UnCon)";
+                                        else if (String.Equals(sReturnParas[1], RO_STR_CT_PARA_TURN_MODE_SWING))
+                                            tbxModel.Text = sReturnParas[1] + "(Swing)";
                                         else
-                                            tbxModel.Text = powerString[1] + "(?)";
+                                            tbxModel.Text = sReturnParas[1] + "(?)";
 
-                                        if (String.Equals(powerString[2], RO_STR_CT_PARA_BOOL_FALSE))
-                                            tbxShutter.Text = powerString[2] + "(Disable)";
-                                        else if(String.Equals(powerString[2], RO_STR_CT_PARA_BOOL_TRUE))
-                                            tbxShutter.Text = powerString[2] + "(Enable)";
+                                        if (String.Equals(sReturnParas[2], RO_STR_CT_PARA_BOOL_FALSE))
+                                            tbxShutter.Text = sReturnParas[2] + "(Disable)";
+                                        else if(String.Equals(sReturnParas[2], RO_STR_CT_PARA_BOOL_TRUE))
+                                            tbxShutter.Text = sReturnParas[2] + "(Enable)";
                                         else
-                                            tbxShutter.Text = powerString[2] + "(?)";
+                                            tbxShutter.Text = sReturnParas[2] + "(?)";
 
-                                        tbDegree.Text = powerString[3];
-                                        tbSeconds.Text = powerString[4];
-                                        tbTimes.Text = powerString[5];
+                                        tbDegree.Text = sReturnParas[3];
+                                        tbSeconds.Text = sReturnParas[4];
+                                        tbTimes.Text = sReturnParas[5];
                                         #endregion
                                         break;
                                     case CONST_INT_RETURN_INFO_NUM_CUR_LOAD:
-                                        LoadTxBox.Text = powerString[0];
+                                        LoadTxBox.Text = sReturnParas[0];
                                         break;
                                     default:
                                         break;
@@ -708,18 +708,18 @@ namespace SocketClient
         }
 
         /// <summary>
-        /// @if weatherCnt==1 Total count increments by one
-        /// @if weatherShow==1 Display window refreshed
+        /// @if whetherCnt==1 Total count increments by one
+        /// @if whetherShow==1 Display window refreshed
         /// </summary>
         /// <param name="str"></param>
-        /// <param name="weatherCnt"></param>
-        /// <param name="weatherShow"></param>
-        private void vRefreshDebugWindow(string str, bool weatherShow, bool weatherCnt)
+        /// <param name="whetherCnt"></param>
+        /// <param name="whetherShow"></param>
+        private void vRefreshDebugWindow(string str, bool whetherShow, bool whetherCnt)
         {
             // Arguments are (text, echo, count) in that order: echo appends to rtbTx and count
             // bumps tbxCmdCnt.
             if (str == "") return;
-            if (weatherShow)
+            if (whetherShow)
             {
                 // The "\r\n" separator is added only between entries, so the box never starts with
                 // a blank line.
@@ -735,7 +735,7 @@ namespace SocketClient
                 rtbTx.SelectionStart = rtbTx.Text.Length;
                 rtbTx.ScrollToCaret();
             }
-            if (weatherCnt)
+            if (whetherCnt)
             {
                 vCntAccumulation(tbxCmdCnt);
             }
@@ -971,15 +971,15 @@ namespace SocketClient
         }
 
         /// <summary>
-        /// Waits until dcDelayNms milliseconds have passed since iStarTime, pumping messages
-        /// meanwhile. With iStarTime 1000 and a delay of 500 it returns once TickCount reaches
+        /// Waits until dcDelayNms milliseconds have passed since iStartTime, pumping messages
+        /// meanwhile. With iStartTime 1000 and a delay of 500 it returns once TickCount reaches
         /// 1500. A start time already further back than the delay returns at once, and a zero or
         /// negative delay never waits.
         /// </summary>
-        private void fvDelayNms(int iStarTime, decimal dcDelayNms)
+        private void fvDelayNms(int iStartTime, decimal dcDelayNms)
         {
             if (dcDelayNms <= 0) return;
-            while (System.Math.Abs(Environment.TickCount - iStarTime) < dcDelayNms)
+            while (System.Math.Abs(Environment.TickCount - iStartTime) < dcDelayNms)
             {
                 Application.DoEvents();
             }

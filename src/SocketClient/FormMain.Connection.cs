@@ -10,7 +10,7 @@ namespace SocketClient
     public partial class FormMain : Form
     {
         /// <summary>
-        /// Creates the TCP client, so that Form1_FormClosing can ask client.Connected before any
+        /// Creates the TCP client, so that FormMain_FormClosing can ask client.Connected before any
         /// connection, and the heartbeat timer, which StartOrStopTimer runs while linked.
         /// </summary>
         private void InitializeSocket()

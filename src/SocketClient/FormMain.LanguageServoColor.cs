@@ -334,7 +334,7 @@ namespace SocketClient
             if (sCommandTx != null) { sCommandTx = sCommandTx.Remove(0); }
             // The command name depends on the selected mode. The distance argument is millimetres
             // for move and degrees for turn, matching the list filled in
-            // rdbRunModelSeltctCheckedChanged.
+            // rdbRunModelSelectCheckedChanged.
             if (radioMove.Checked)
             {
                 sCommandTx += RO_STR_CT_CMD_FWD_MOVE_STR;
@@ -370,7 +370,7 @@ namespace SocketClient
         /// have more than eight items, so index 7 is always valid: it selects "10" mm in move mode
         /// and "12" degrees in turn mode.
         /// </summary>
-        private void rdbRunModelSeltctCheckedChanged()
+        private void rdbRunModelSelectCheckedChanged()
         {
             if (radioMove.Checked)
             {
@@ -441,12 +441,12 @@ namespace SocketClient
         /// </summary>
         private void radioMove_CheckedChanged(object sender, EventArgs e)
         {
-            rdbRunModelSeltctCheckedChanged();
+            rdbRunModelSelectCheckedChanged();
         }
 
         private void radioTurn_CheckedChanged(object sender, EventArgs e)
         {
-            rdbRunModelSeltctCheckedChanged();
+            rdbRunModelSelectCheckedChanged();
 
         }
 

@@ -127,7 +127,7 @@ namespace SocketClient
             CheckBox_SetColor(chbAutoShutter);
         }
 
-		private void rdbModelSeltctCheckedChanged()
+		private void rdbModelSelectCheckedChanged()
         {
             // Angle, pause, repeat and auto-shutter are used only in intermittent and swing modes,
             // because continuous mode sends fixed zeros for them.
@@ -167,17 +167,17 @@ namespace SocketClient
 
         private void rdbIntermittent_CheckedChanged(object sender, EventArgs e)
         {
-            rdbModelSeltctCheckedChanged();
+            rdbModelSelectCheckedChanged();
         }
 
         private void rdbContinue_CheckedChanged(object sender, EventArgs e)
         {
-            rdbModelSeltctCheckedChanged();
+            rdbModelSelectCheckedChanged();
         }
 
         private void rdbSwing_CheckedChanged(object sender, EventArgs e)
         {
-            rdbModelSeltctCheckedChanged();
+            rdbModelSelectCheckedChanged();
         }
 
         private void tbPort_TextChanged(object sender, EventArgs e)
@@ -450,7 +450,7 @@ namespace SocketClient
             DeviceConnectCheckedChanged();
         }
 
-        private void Form1_HelpButtonClicked(object sender, CancelEventArgs e)
+        private void FormMain_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             string strOnlineStore = "https://store.vendor.example";
             // The store page opens in the default browser only when the user answers OK.
@@ -459,7 +459,7 @@ namespace SocketClient
                 Process.Start(strOnlineStore);
             }
         }
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Only the link the radio buttons select is closed, and the receive thread is aborted
             // before the socket or port is closed.
@@ -501,7 +501,7 @@ namespace SocketClient
             }
 
             // Selecting intermittent first enables the angle, pause, repeat and auto-shutter
-            // fields through rdbModelSeltctCheckedChanged before they are filled in.
+            // fields through rdbModelSelectCheckedChanged before they are filled in.
             rdbIntermittent.Checked = true;
             // uiVal is uint, so 360 / uiVal is integer division before the cast: 7 gives 51, not
             // 51.43. Setting cbxCircles on the next line runs its handler, which then rewrites the
