@@ -24,7 +24,7 @@ namespace SocketClient
         {
             // The button's own caption is the only language state. Changing the caption strings
             // set below would stop the toggle from matching either branch.
-            string Language_Checked = language.Text.ToString();
+            string Language_Checked = language.Text;
             if (Language_Checked.Equals("中文"))
             {
                 language.ForeColor = Color.Green;

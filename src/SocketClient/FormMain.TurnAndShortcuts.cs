@@ -297,7 +297,7 @@ namespace SocketClient
                 cbxCircles.TextChanged -= cbxCircles_TextChanged;
                 if (fVal > 0)
                 {                       
-                    cbxCircles.Text = ((float)(360 / fVal)).ToString();
+                    cbxCircles.Text = (360 / fVal).ToString();
                 }
                 else
                 {
@@ -330,7 +330,7 @@ namespace SocketClient
                 cbxDegree.TextChanged -= cbxDegree_TextChanged;
                 if (fVal > 0)
                 {
-                    cbxDegree.Text  = ((float)(360 / fVal)).ToString();
+                    cbxDegree.Text  = (360 / fVal).ToString();
                 }
                 else
                 {
@@ -503,10 +503,10 @@ namespace SocketClient
             // Selecting intermittent first enables the angle, pause, repeat and auto-shutter
             // fields through rdbModelSelectCheckedChanged before they are filled in.
             rdbIntermittent.Checked = true;
-            // uiVal is uint, so 360 / uiVal is integer division before the cast: 7 gives 51, not
+            // uiVal is uint, so 360 / uiVal is integer division: 7 gives 51, not
             // 51.43. Setting cbxCircles on the next line runs its handler, which then rewrites the
             // degree from the circle count with float division.
-            cbxDegree.Text          = ((float)(360 / uiVal)).ToString();
+            cbxDegree.Text          = (360 / uiVal).ToString();
             cbxCircles.Text         = uiVal.ToString();
             cbxSecond.Text          = CONST_UINT_SHORTCUT_PAUSETIME_SEC.ToString();
             cbxTimes.Text           = uiVal.ToString();
