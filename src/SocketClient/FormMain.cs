@@ -38,21 +38,19 @@ namespace SocketClient
         private const int CONST_INT_RETURN_INFO_NUM_PN            = 4;
         private const int CONST_INT_RETURN_INFO_NUM_EBC           = 5;
         private const int CONST_INT_RETURN_INFO_NUM_FWV           = 6;
+        private const int CONST_INT_RETURN_INFO_NUM_TBSPEED       = 7;
+        private const int CONST_INT_RETURN_INFO_NUM_TBCONFIG      = 8;
+        private const int CONST_INT_RETURN_INFO_NUM_CUR_LOAD      = 9;
+
+        // 指令返回结构体定义，要与器件返回的字符串信息一致
         /// <summary>
         /// In each saReturnInfo row the second value equals the character count of the prefix text.
         /// "TBSPEED=" is 8 characters, written as 6+2; "EBC=" is 3+1 = 4 and "CurLoad(kg)=" is 11+1
         /// = 12. Keep the two in step when a prefix is edited.
-        /// </summary>
-        private const int CONST_INT_RETURN_INFO_NUM_TBSPEED       = 7;
-        private const int CONST_INT_RETURN_INFO_NUM_TBCONFIG      = 8;
-        /// <summary>
         /// saReturnInfo is declared with length CONST_INT_RETURN_INFO_NUM_TOTAL (10), so its
         /// initializer must hold exactly that many rows or the build fails; the highest index must
         /// stay at TOTAL - 1.
         /// </summary>
-        private const int CONST_INT_RETURN_INFO_NUM_CUR_LOAD      = 9;
-
-        // 指令返回结构体定义，要与器件返回的字符串信息一致
         private readonly stReturnInfo[] saReturnInfo = new stReturnInfo[CONST_INT_RETURN_INFO_NUM_TOTAL] {
             new stReturnInfo("CR+OK",               5,       0 ),
             new stReturnInfo("CR+ERR=",             7,       1 ),
@@ -72,12 +70,12 @@ namespace SocketClient
 
         #region CT数据组合符号、特定值定义，与通信协议V2.7A对应
         // 逗号分隔符
-        private readonly string RO_STR_CT_COMP_BRACKET_LEFT   = "(";
         /// <summary>
         /// Commands are framed as the name, then "(", then the parameters joined by ",", then ")"
         /// and ";", as in the CT+START sample above RO_STR_CT_TURN. RO_STR_CT_TURN already ends in
         /// "(", so no second left bracket goes after it.
         /// </summary>
+        private readonly string RO_STR_CT_COMP_BRACKET_LEFT   = "(";
         private readonly string RO_STR_CT_COMP_BRACKET_RIGHT  = ")";
         private readonly string RO_STR_CT_COMP_PARA_DIV       = ",";
         private readonly string RO_STR_CT_COMP_TAIL           = ";";
@@ -193,11 +191,11 @@ namespace SocketClient
         private const string CONST_STR_FOOTER = "Shenzhen Exampletech Technologies Co.,Ltd. Copyright ©2025-05-28";
 
         // Linkstate属性定义
-        private const uint CONST_UINT_LINK_DETECT_NO_CONNECT               = 0;  // 断开连接          
         /// <summary>
         /// These values index saLinkDetect, so row n there holds the arrows, colours and marker for
         /// state n. The rows must stay in this order, 0 to 4.
         /// </summary>
+        private const uint CONST_UINT_LINK_DETECT_NO_CONNECT               = 0;  // 断开连接          
         private const uint CONST_UINT_LINK_DETECT_CONNECT_NO_DETECT        = 1;  // 连接未连通        
         private const uint CONST_UINT_LINK_DETECT_CONNECT_DETECT_LOCAL_FAIL    = 2;  // 本地正常连接远端异常
         private const uint CONST_UINT_LINK_DETECT_CONNECT_DETECT_NOMAL         = 3;  // 通信正常              
