@@ -801,7 +801,7 @@ namespace SocketClient
         {
             if (!bCheckConnect()) return;
             if (null != sCommandTx) { sCommandTx = sCommandTx.Remove(0); }
-            sCommandTx = sCommandTx + RO_STR_CT_NAME_IRDISNABLE;
+            sCommandTx = sCommandTx + RO_STR_CT_NAME_IRDISABLE;
             sCommandTx = sCommandTx + RO_STR_CT_COMP_BRACKET_LEFT;
             // Checked sends TRUE and turns the text red; unchecked sends FALSE in green.
             if (cbxDisableIR.Checked)

@@ -110,7 +110,7 @@ namespace SocketClient
         private readonly string RO_STR_CT_NAME_ACK                    = "CT+ACK";
         private readonly string RO_STR_CT_NAME_EVENT                  = "CT+EVENT";
         private readonly string RO_STR_CT_NAME_HEARTBEAT              = "CT+HEARTBEAT";
-        private readonly string RO_STR_CT_NAME_IRDISNABLE             = "CT+IRDISABLE";
+        private readonly string RO_STR_CT_NAME_IRDISABLE             = "CT+IRDISABLE";
         private readonly string RO_STR_CT_NAME_SPKMUTE                = "CT+SPKMUTE";
         private readonly string RO_STR_CT_NAME_SAVECONF               = "CT+SAVECONF";
         private readonly string RO_STR_CT_NAME_SETSTOP                = "CT+SETSTOP";               // 设置正常急停模式
